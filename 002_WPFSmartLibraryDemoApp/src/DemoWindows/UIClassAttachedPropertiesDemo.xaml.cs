@@ -48,13 +48,13 @@ namespace WPFSmartLibraryDemoApp.DemoWindows
             if (ActualHeight < 600)
             {
                 this.SmartHeightResize(700, 350);
-                imgShowMoreInfo.SmartRangeRotation(RotationRange._180, 300);
+                imgShowMoreInfo.SmartRangeRotation(RotationRange.HalfTurnClockwise, 300);
                 imgShowMoreInfo.ToolTip = "Show less information ...";
             }
             else
             {
                 this.SmartHeightResize(500, 350);
-                imgShowMoreInfo.SmartRangeRotation(RotationRange._180_, 300);
+                imgShowMoreInfo.SmartRangeRotation(RotationRange.HalfTurnCounterClockwise, 300);
                 imgShowMoreInfo.ToolTip = "Show more information ...";
             }
         }

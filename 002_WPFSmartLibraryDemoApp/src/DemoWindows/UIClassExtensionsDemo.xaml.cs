@@ -184,7 +184,7 @@ namespace WPFSmartLibraryDemoApp.DemoWindows
 			this.imgTest1.SmartRotation(360.0, 1000.0);
 			this.imgTest2.SmartRotation(90.0, 300.0);
 			this.imgTest3.SmartRotation(0.0, 360.0, 1000.0);
-			this.imgTest4.SmartRangeRotation(RotationRange.Counterclockwise360, 500.0);
+			this.imgTest4.SmartRangeRotation(RotationRange.FullTurnCounterClockwise, 500.0);
 		}
 
 		private void btnStartDemo4_2_Click(object sender, RoutedEventArgs e)
@@ -211,14 +211,14 @@ namespace WPFSmartLibraryDemoApp.DemoWindows
 
 				// The 180-degree turn marks the expanded state. The counterclockwise turn below
 				// undoes it.
-				this.imgShowMoreInfo.SmartRangeRotation(RotationRange.Clockwise180, 300.0);
+				this.imgShowMoreInfo.SmartRangeRotation(RotationRange.HalfTurnClockwise, 300.0);
 				this.imgShowMoreInfo.ToolTip = "Click here for less information ...";
 			}
 			else
 			{
 				this.SmartHeightResize(500.0, 350.0);
 
-				this.imgShowMoreInfo.SmartRangeRotation(RotationRange.Counterclockwise180, 300.0);
+				this.imgShowMoreInfo.SmartRangeRotation(RotationRange.HalfTurnCounterClockwise, 300.0);
 
 				this.imgShowMoreInfo.ToolTip = "Click here for more information ...";
 			}
