@@ -1,0 +1,6 @@
+namespace SmartTilePanelDemo
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}
