@@ -21,7 +21,7 @@ namespace WeldeDor.WPFSmartLibrary.CommonAnimations
 	public class MoveTransformAnimations
 	{
 		/// <summary>
-		/// Static, so entries are never removed and each transform ever animated stays referenced.
+		/// Static; an entry is removed when its animation completes, so no transform stays referenced.
 		/// </summary>
 		static readonly Dictionary<RotateTransform, bool> monitoredElements = new Dictionary<RotateTransform, bool>();
 
@@ -29,11 +29,10 @@ namespace WeldeDor.WPFSmartLibrary.CommonAnimations
 		{
 			Duration duration = new Duration(TimeSpan.FromMilliseconds(durationInMilliseconds));
 			DoubleAnimation doubleAnimation = new DoubleAnimation(fromAngle, toAngle, duration);
-			// Completed flips the flag back to false; this relies on the flag having been set true
-			// when the animation began.
+			// Completed removes the entry, which also ends the running state.
 			doubleAnimation.Completed += delegate (object sender, EventArgs eventArgs)
 									 {					
-										reverseAnimationRunningFlag(rotateTransformToAnimate);
+										monitoredElements.Remove(rotateTransformToAnimate);
 									 };
 
 			if (!isMonitoredElement(rotateTransformToAnimate)) monitorElement(rotateTransformToAnimate);
