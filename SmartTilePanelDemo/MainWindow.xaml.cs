@@ -37,8 +37,7 @@ namespace SmartTilePanelDemo
         {
             int counter = 1;
 
-            var firstMessages = MailTile.LiveTileMessages;
-            firstMessages.Add(new HeaderedLiveTileMessage
+            MailTile.LiveTileMessages.Add(new HeaderedLiveTileMessage
             {
                 Header = "Lena Berger",
                 Subject = "AW: Heute Abend essen gehen ?",
@@ -50,8 +49,7 @@ namespace SmartTilePanelDemo
             timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(10) };
             timer.Tick += (o, args) =>
             {
-                var messages = MailTile.LiveTileMessages;
-                messages.Add(new HeaderedLiveTileMessage
+                MailTile.LiveTileMessages.Add(new HeaderedLiveTileMessage
                 {
                     Header = "Mail Header " + counter,
                     Subject = "Mail Subject " + counter,

@@ -45,7 +45,7 @@ namespace WPFSmartLibraryDemoApp
 
 		private void btnShowDemoWindow_Click(object sender, RoutedEventArgs e)
 		{
-			showDemoWindow((sender as Button));
+			showDemoWindow(sender as Button);
 		}
 
 		private void showDemoWindow(Button pressedButton)
